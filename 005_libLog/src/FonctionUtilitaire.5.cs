@@ -9,7 +9,7 @@ namespace libLog
     /// This class holds shared static helpers. It has no state, so its methods can be called from
     /// any form without creating an instance.
     /// </summary>
-    public class FonctionUtilitaire
+    public partial class FonctionUtilitaire
     {
         
         /// <summary>

@@ -10,7 +10,7 @@ namespace libLog
     /// Helpers with no instance state; the only member shown is static, so no instance is ever
     /// needed.
     /// </summary>
-    public class FonctionUtilitaire
+    public partial class FonctionUtilitaire
     {
         /// <summary>
         /// Builds a fresh Region on every call from a fixed outline of a rounded rectangle whose

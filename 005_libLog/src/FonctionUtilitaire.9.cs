@@ -11,7 +11,7 @@ namespace libLog
     /// Static helpers only, with no instance state; the members are the about-box outline, the
     /// version strings and the window-order handles.
     /// </summary>
-    public class FonctionUtilitaire
+    public partial class FonctionUtilitaire
     {
         #region menu
         /// <summary>

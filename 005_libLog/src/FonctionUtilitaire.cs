@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace libLog
 {
-    public class FonctionUtilitaire
+    public partial class FonctionUtilitaire
     {
         #region Constantes
 

@@ -158,6 +158,14 @@ namespace Ixrozo.Log
         }
 
         /// <summary>
+        /// Ecriture d'une ligne dans le log, avec horodatage
+        /// </summary>
+        static public bool Log(bool enErreur, string sMsg)
+        {
+            return Log(enErreur, sMsg, true, false);
+        }
+
+        /// <summary>
         /// Ecriture d'une ligne dans le log
         /// </summary>
         /// <param name="enErreur"></param>

@@ -1,0 +1,29 @@
+namespace libLog.Properties
+{
+   [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+   [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
+   internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ERROR_ONLY")]
+        public string LogVerbose
+        {
+            get
+            {
+                return ((string)(this["LogVerbose"]));
+            }
+        }
+    }
+}
