@@ -431,7 +431,8 @@ namespace libSMSRemotable
             if (loginpswok != null)
             {
                 LoginPsw login = new LoginPsw(loginpswok.IdJulie);
-                LoginPswOk result = TraitementObjets.VérifieLoginPsw(login);
+                LoginPsw vérifié = TraitementObjets.VérifieLoginPsw(login);
+                LoginPswOk result = new LoginPswOk(vérifié.IdJulie, vérifié.Exist);
 
                 return result;
             }
