@@ -250,7 +250,7 @@ namespace libSMSRemotable
         SuiviSMS IEnvoiSMS.LitSuivi(int nID, DateTime dtDébut, DateTime dtFin)
         {
             SuiviSMS suivi = new SuiviSMS();
-            suivi.ChargeSuivi(3, dtDébut, dtFin);
+            suivi.ChargeSuivi(nID, dtDébut, dtFin);
             return suivi;
         }
         #endregion
@@ -636,7 +636,7 @@ namespace libSMSRemotable
 
 			dsSMS ds = new dsSMS();
 
-			int nIDp = (int) (dsAdminLogin.tbPraticiens.Rows[0]["idPraticien"]);
+			int nIDp = (int) (dsAdminLogin.tbPraticiens.Rows[0]["IdJulie"]);
 
             //Rempli la ligne des praticiens depuis la base de données
 			tp.RempliPraticienParIdJulie(ds.tbPraticiens, nIDp);

@@ -452,7 +452,7 @@ namespace libSMSRemotable
                         SMSLog.Log(false, st.ToString(), true, true);
                     }
                 }
-                return cmd.ExecuteNonQuery() > 0;
+                return nEnreg > 0;
             }
             catch (Exception excp)
             {
@@ -787,10 +787,12 @@ namespace libSMSRemotable
             {
                 DateTime dtSave = envoiSMS.Sms.DateEnvoiProgrammé;
                 envoiSMS.Sms.DateEnvoiProgrammé = envoiSMS.Sms.AncienneDate;
+                envoiSMS.Sms.DateRendezVous = envoiSMS.Sms.AncienneDate;
                 SupprimeSMSDifféré(envoiSMS, bCalculDifféré, ref cmd, false);
                 if (!ExecuteCmdSupprimeMsgPrédéfini(ref cmd,envoiSMS))
                     return false;
                 envoiSMS.Sms.DateEnvoiProgrammé = dtSave;
+                envoiSMS.Sms.DateRendezVous = dtSave;
                 if (!LanceSMS(ref cmd, envoiSMS))
                     return false;
                 if (!ExecuteCmdAjoutMsgPrédéfini(ref cmd, envoiSMS, false, 1000))
