@@ -991,7 +991,7 @@ namespace libSMSRemotable
              int nResult = 0;
 
              bool bImmédiat = true;
-             int nErreur = 1000;
+             int nErreur = sRid == string.Empty ? 1000 : 3000;
 
              if (bPasDeConnexion)
              {
@@ -1751,7 +1751,7 @@ namespace libSMSRemotable
             string sSid;
             string sStatut;
 
-            string sMsgErreur = libSMSExterne.LibEnvoiSMS(sLogin, sPsw, sTéléphone, sEMail, sSMS, DateTime.Today, bFlash,
+            string sMsgErreur = libSMSExterne.LibEnvoiSMS(sLogin, sPsw, sTéléphone, sEMail, sSMS, dtPrévue, bFlash,
                                                           out bPasDeConnexion, out bAutreErreur, out bLoginPswInvalide,
                                                           out sRid, out sSid, out sStatut);
 

@@ -210,7 +210,7 @@ namespace libSMSRemotable
                         return cmd.ExecuteNonQuery() > 0;
                     }
                     else
-                    return false;
+                    return true;
                 }
                 else
                     return false;
@@ -1415,23 +1415,25 @@ namespace libSMSRemotable
                     //Nouvel émetteur.... une requête multiple par émetteur
                     if (ii > 0 && ii != Ln.idPraticien)
                     {
-                        LnPraticien = (dsSMS.tbPraticiensRow)Ln.GetParentRow("FK_tbSMS_tbPraticiens");
+                        LnPraticien = (dsSMS.tbPraticiensRow)LstLn[LstLn.Count - 1].GetParentRow("FK_tbSMS_tbPraticiens");
                         if (sSid != String.Empty)
                             sSid = sSid.TrimEnd(';');
                         LstSQLStat.Add(LnPraticien.IdJulie.ToString() + "|"
                                         + LnPraticien.login + "|"
                                         + libCryptage.CryptageAESRijndael.Décode(LnPraticien.psw) +"|"
-                                        + Ln.RID + "|"
+                                        + LstLn[LstLn.Count - 1].RID + "|"
                                         + sSid);
+                        sSid = String.Empty;
                     }
 
                     //On continue à croître le sid pour la rupture...
                     if (((dsSMS.tbSMSRow)drv.Row).SID.IndexOf(';') > -1)
-                        sSid = ((dsSMS.tbSMSRow)drv.Row).SID.Substring(0, ((dsSMS.tbSMSRow)drv.Row).SID.IndexOf(';'));
+                        sSid += ((dsSMS.tbSMSRow)drv.Row).SID.Substring(0, ((dsSMS.tbSMSRow)drv.Row).SID.IndexOf(';')) + ';';
                     else
                         sSid += (((dsSMS.tbSMSRow)drv.Row).SID + ';');
 
                     LstLn.Add(Ln);
+                    ii = Ln.idPraticien;
                 }
                 //... une requête multiple par émetteur
                 {
@@ -1574,6 +1576,7 @@ namespace libSMSRemotable
         {
             try
             {
+                Int32 ii = 0;
                 foreach (String sR in sLst)
                 {
                     String[] sRetour = sR.Split('|');
@@ -1592,7 +1595,6 @@ namespace libSMSRemotable
 
                             Int32 nStatut = 0;
                             //Remplir en base
-                            Int32 ii = 0;
                             foreach (String s in sSIDs)
                             {
                                 nStatut = ConvertitStatut(s, true);
@@ -1692,8 +1694,6 @@ namespace libSMSRemotable
                         SMSLog.Log(true, "Erreur dans [EnvoiSMSPhysique]: " + envoiSMS.Sms.Texte,true,false);
                     }
                 
-                SqlExecuteUpdate(envoiSMS, bOk, -1, SqlCmdBuilder.enumMàJ.Envoi);
-
                 Int32 nStatut = ConvertitStatut(envoiSMS.Sms.Statut, false);
                 if (nStatut == 0 || nStatut == 1 || nStatut == 2 || nStatut == 6 || nStatut == 9)
                 {
@@ -1703,8 +1703,12 @@ namespace libSMSRemotable
                     envoiSMS.Emetteur.NbPayés += (Int32)envoiSMS.Sms.NbPayés;
                     envoiSMS.Emetteur.NbSoumis += (Int32)envoiSMS.Sms.NombreDeParties;
                     envoiSMS.Emetteur.NbSMS++;
-
+                    Ln.tbPraticiensRow.nbPayés = envoiSMS.Emetteur.NbPayés;
+                    Ln.tbPraticiensRow.nbSoumis = envoiSMS.Emetteur.NbSoumis;
+                    Ln.tbPraticiensRow.SMSEnvoyés = (Int32)envoiSMS.Emetteur.NbSMS;
                 }
+
+                SqlExecuteUpdate(envoiSMS, bOk, -1, SqlCmdBuilder.enumMàJ.Envoi);
                 if (nStatut > 100 && (!envoiSMS.Sms.PasDeConnexion))
                     SqlExecuteUpdate(envoiSMS, false, nStatut, SqlCmdBuilder.enumMàJ.Statut);
             }

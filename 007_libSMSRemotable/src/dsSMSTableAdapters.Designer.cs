@@ -124,7 +124,7 @@ namespace libSMSRemotable.dsSMSTableAdapters {
             this._commandCollection[1].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@IdJulie", global::System.Data.SqlDbType.Int, 4, ""));
             this._commandCollection[2] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT p.idPraticien, p.Nom, p.Prénom, p.Téléphone, p.eMail, p.MaxSMS, p.SMSEnvoyés, c.login, p.IdJulie, p.Titre, p.Civilité, p.nbPayés, p.nbSoumis, p.nbSupprimés, c.psw, p.Supprimé, ISNULL(c.CtrlLogin, 0) AS CtrlLogin, ISNULL(c.StatutOK, 0) AS StatutOK, ISNULL(c.VérificationFaite, 0) AS VérificationFaite, c.eMail AS Mail, p.IdCompte, p.UserName FROM tbPraticiens p LEFT OUTER JOIN tbCompte c ON c.IdCompte = p.IdCompte";
+            this._commandCollection[2].CommandText = "SELECT p.idPraticien, p.Nom, p.Prénom, p.Téléphone, p.eMail, p.MaxSMS, p.SMSEnvoyés, c.login, p.IdJulie, p.Titre, p.Civilité, p.nbPayés, p.nbSoumis, p.nbSupprimés, c.psw, p.Supprimé, ISNULL(c.CtrlLogin, 0) AS CtrlLogin, ISNULL(c.StatutOK, 0) AS StatutOK, ISNULL(c.VérificationFaite, 0) AS VérificationFaite, c.eMail AS Mail, p.IdCompte, p.UserName FROM tbPraticiens p LEFT OUTER JOIN tbCompte c ON c.IdCompte = p.IdCompte WHERE p.IdCompte IS NOT NULL";
             this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[3] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[3].Connection = this.Connection;
