@@ -36,7 +36,7 @@ namespace RenroTec
             }
             else
             {
-                bDejaExistant = DataAccess.GetPraticienByIDCyvelix(IDCyvelix, ref logins, ref msgErreur);
+                bDejaExistant = DataAccess.GetPraticienByIDJulie(IDCyvelix, ref logins, ref msgErreur);
             }
             if (bDejaExistant)
             {

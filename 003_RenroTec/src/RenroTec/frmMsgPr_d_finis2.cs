@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 
-using libServeurSMS;
 using libSMSRemotable;
 using libCryptage;
 using libLog;
