@@ -26,5 +26,15 @@ namespace Tests
             SMSRemotable.sCnx = "Data Source=" + fichier;
             return fichier;
         }
+
+        // Dossier neuf du remplaçant de la passerelle SMS (stubs/CCSMS), à côté de la base courante
+        public static string Passerelle(string comptes)
+        {
+            string dossier = Path.Combine(Path.GetDirectoryName(SMSRemotable.sCnx.Substring("Data Source=".Length)), "CCSMS");
+            Directory.CreateDirectory(dossier);
+            File.WriteAllText(Path.Combine(dossier, "comptes.txt"), comptes);
+            Environment.SetEnvironmentVariable("CCSMS_DIR", dossier);
+            return dossier;
+        }
     }
 }

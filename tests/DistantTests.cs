@@ -12,7 +12,7 @@ namespace Tests
     {
         static readonly DateTime Rdv = DateTime.Today.AddDays(5).AddHours(10);
 
-        static EnvoiSMS Rappel(Action action, DateTime date, DateTime ancienne)
+        internal static EnvoiSMS Rappel(Action action, DateTime date, DateTime ancienne, uint destinataire = 501)
         {
             SMS sms = new SMS();
             sms.TypePrédéfini = "RDV";
@@ -21,7 +21,7 @@ namespace Tests
             sms.MessageDifféré = true;
             sms.Action = action;
             sms.AncienneDate = ancienne;
-            return new EnvoiSMS(new Emetteur(101, true), new Destinataire(501), sms);
+            return new EnvoiSMS(new Emetteur(101, true), new Destinataire((int)destinataire), sms);
         }
 
         static void Destinataire(IEnvoiSMS envoi, uint idJulie, string tél)

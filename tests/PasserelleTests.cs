@@ -17,10 +17,8 @@ namespace Tests
 
         public PasserelleTests()
         {
-            passerelle = Path.Combine(Path.GetDirectoryName(Base.Nouvelle()), "CCSMS");
-            Directory.CreateDirectory(passerelle);
-            File.WriteAllText(Path.Combine(passerelle, "comptes.txt"), "cabinet1;secret;10\n");
-            Environment.SetEnvironmentVariable("CCSMS_DIR", passerelle);
+            Base.Nouvelle();
+            passerelle = Base.Passerelle("cabinet1;secret;10\n");
             SMSRemotable serveur = new SMSRemotable();
             envoi = serveur;
             admin = serveur;

@@ -232,14 +232,14 @@ namespace RenroTec
 			// 
 			// supprimer
 			// 
-			this.supprimer.Name = "supprimer";
+			this.supprimer.Name = "Supprimer";
 			this.supprimer.Size = new System.Drawing.Size(136, 22);
 			this.supprimer.Text = "&Supprimer";
 			this.supprimer.Click += new System.EventHandler(this.btnSupprimer_Click);
 			// 
 			// modifier
 			// 
-			this.modifier.Name = "modifier";
+			this.modifier.Name = "Modifier";
 			this.modifier.Size = new System.Drawing.Size(136, 22);
 			this.modifier.Text = "&Modifier";
 			this.modifier.Click += new System.EventHandler(this.btnModifier_Click);

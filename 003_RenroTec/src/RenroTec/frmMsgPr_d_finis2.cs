@@ -256,6 +256,8 @@ namespace RenroTec
 											rdRDV.Visible = false;
 											break;
 			}                    
+			// La saisie se fait dans ctlSaisie, pas dans la cellule : FinDeSaisie écrit la valeur.
+			e.Cancel = true;
 		}
 
         void FinDeSaisie(bool bAbandon)

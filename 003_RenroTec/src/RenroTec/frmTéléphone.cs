@@ -154,8 +154,8 @@ namespace RenroTec
             // 
             this.btEnvoyer.Image = global::RenroTec.Properties.Resources.EnvoyerImg;
             this.btEnvoyer.PressedImage = global::RenroTec.Properties.Resources.EnvoyerClickImg;
-            this.btEnvoyer.Location = new System.Drawing.Point(50, 420);
-            this.btEnvoyer.Size = new System.Drawing.Size(80, 40);
+            this.btEnvoyer.Location = new System.Drawing.Point(30, 420);
+            this.btEnvoyer.Size = new System.Drawing.Size(110, 40);
             this.btEnvoyer.TabIndex = 2;
             this.btEnvoyer.Text = "&Envoyer";
             this.btEnvoyer.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -164,8 +164,8 @@ namespace RenroTec
             // btFermer
             // 
             this.btFermer.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btFermer.Location = new System.Drawing.Point(142, 420);
-            this.btFermer.Size = new System.Drawing.Size(80, 40);
+            this.btFermer.Location = new System.Drawing.Point(150, 420);
+            this.btFermer.Size = new System.Drawing.Size(92, 40);
             this.btFermer.TabIndex = 3;
             this.btFermer.Text = "&Fermer";
             this.btFermer.Click += new System.EventHandler(this.btFermer_Click);
