@@ -180,6 +180,8 @@ namespace Tests
                 {
                     RenroTec.frmMsgPrédéfinis2 éditeur = (RenroTec.frmMsgPrédéfinis2)f;
                     DataGridView grille = Privé<DataGridView>(éditeur, "dgModèles");
+                    // Une fois la fenêtre affichée, la grille ne montre que le texte et le défaut
+                    Assert.Equal(new[] { "Texte", "ParDéfaut" }, grille.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                     Appelle(éditeur, "btnAjouter_Click", null, EventArgs.Empty);
                     grille.CurrentCell = grille[grille.Columns["Texte"].Index, grille.RowCount - 1];
                     grille.BeginEdit(false);

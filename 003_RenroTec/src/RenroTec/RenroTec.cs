@@ -29,7 +29,6 @@ namespace RenroTec
         private readonly string sRepEchange;
         private readonly List<string> enAttente = new List<string>();
         private readonly Timer minuteur = new Timer();
-        private bool bEnCours = false;
 
         [STAThread]
         static void Main()
@@ -72,13 +71,12 @@ namespace RenroTec
 
         /// <summary>
         /// Traite les fichiers arrivés ; une fenêtre modale ouverte par un traitement fait tourner
-        /// les messages, et le minuteur ne relance rien tant qu'elle est ouverte.
+        /// les messages : le minuteur est arrêté pendant le traitement (sous Mono, un minuteur échu
+        /// et en cours fait tourner la boucle modale à vide).
         /// </summary>
         private void ScruteEchanges(object sender, EventArgs e)
         {
-            if (bEnCours)
-                return;
-            bEnCours = true;
+            minuteur.Stop();
             try
             {
                 string[] fichiers = Directory.GetFiles(sRepEchange, "*.xml");
@@ -99,7 +97,7 @@ namespace RenroTec
             }
             finally
             {
-                bEnCours = false;
+                minuteur.Start();
             }
         }
 

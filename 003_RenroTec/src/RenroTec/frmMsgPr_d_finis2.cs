@@ -31,9 +31,10 @@ namespace RenroTec
 
             frmMsgR = FonctionUtilitaire.GSM_ModèlePrédéfinis();
             Region = frmMsgR;
+            // Sous Mono, la grille se relie de nouveau à sa source quand son handle est créé, ce qui
+            // réafficherait les colonnes masquées par Affiche : le handle est donc créé avant Init.
+            IntPtr hGrille = dgModèles.Handle;
 			Init(ds);
-
-            Visible = true;
 		}
 
 		/// <summary>
