@@ -124,7 +124,7 @@ namespace Tests
         {
             File.WriteAllText(Path.Combine(passerelle, "comptes.txt"), "cabinet1;secret;1\n");
             Assert.True(envoi.EnvoiMessageSMS(new EnvoiSMS(new Emetteur(101, true),
-                new Destinataire("0698765432", 502, "M.", "Luc", "Petit", "", "", "", ""), new SMS(false, new string('a', 200), false, DateTime.Now, ""))));
+                new Destinataire("0698765432", 502, "M.", "Luc", "Petit", "", "", "", ""), new SMS(false, new string('a', 100), false, DateTime.Now, ""))));
             Tours(2);
             Assert.Equal(11220, SMS(1).StatutLogique);
             Assert.Empty(Sortie());
@@ -160,13 +160,19 @@ namespace Tests
             Assert.Equal("", envoi.EnvoiSMS("cabinet1", "secret", "Résultats disponibles.", "cabinet@exemple.fr", "0611223344", 101, DateTime.MinValue, false));
             Assert.Single(Sortie());
             Assert.Equal(3000, SMS(1).StatutLogique);
+            // Le SID rendu par la passerelle est enregistré, avec le nombre de parties
+            Assert.Equal(Sortie()[0].Split('|')[0], SMS(1).SID);
+            Assert.Equal(1, SMS(1).NbParties);
             Tours(2);
             Assert.Single(Sortie());
+            Assert.Equal("", envoi.EnvoiSMS("cabinet1", "secret", new string('a', 100), "", "0611223344", 101, DateTime.MinValue, false));
+            Assert.Equal(2, SMS(2).NbPayés);
+            Assert.StartsWith("[Erreur d'ajout SMS", envoi.EnvoiSMS("cabinet1", "faux", "x", "", "0611223344", 101, DateTime.MinValue, false));
 
             // Un numéro que la passerelle refuse est enregistré en erreur d'envoi
             Assert.Equal("", envoi.EnvoiSMS("cabinet1", "secret", "x", "", "06AB", 101, DateTime.MinValue, false));
-            Assert.Equal(12200, SMS(2).StatutLogique);
-            Assert.Single(Sortie());
+            Assert.Equal(12200, SMS(3).StatutLogique);
+            Assert.Equal(2, Sortie().Length);
         }
 
         [Fact]

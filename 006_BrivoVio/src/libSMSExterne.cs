@@ -258,6 +258,8 @@ namespace BrivoVio
                 }
                 #endregion
 
+                sSid = bufSID.ToString();
+
                 if (iRes == CCFTP_BAD_PWD)
                 {
                     bLoginPswInvalide = true;
