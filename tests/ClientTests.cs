@@ -293,6 +293,31 @@ namespace Tests
         }
 
         [Fact]
+        public void C10_PlusieursDifférésDUnClient_Opcodes9Et10()
+        {
+            using (Distant d = Serveur())
+            {
+                DateTime rdv = DateTime.Today.AddDays(5).AddHours(10);
+                Func<int, int, string> multiples = (opCode, idPrat) => Echange("FormatSMSMultiples", opCode, "<Praticien Id=\"" + idPrat + "\"/><Client Téléphone=\"0698765432\">"
+                    + "<Message><Texte>Un</Texte><DateRendezVous>" + Date(rdv) + "</DateRendezVous><DateProgramme>" + Date(rdv.AddDays(-2)) + "</DateProgramme></Message>"
+                    + "<Message><Texte>" + new string('x', 200) + "</Texte><DateRendezVous>" + Date(rdv) + "</DateRendezVous><DateProgramme>" + Date(rdv.AddDays(-1)) + "</DateProgramme></Message></Client>");
+                Tests.Client.Traite(multiples(9, 101));
+                Tests.Client.Traite(multiples(10, 101));
+                Tests.Client.Traite(multiples(9, 999));
+
+                string err = "";
+                dsSMS.tbSMSRow[] sms = d.Admin.getSMSByIDPraticien(101, ref err).Cast<dsSMS.tbSMSRow>().ToArray();
+                Assert.Equal(new[] { "Un", new string('x', 200), "Un", new string('x', 200) }, sms.Select(s => s.Texte));
+                Assert.Equal(rdv, sms[3].dtRendezVous);
+                Assert.Equal(rdv.AddDays(-1), sms[3].dtPrévisionEnvoi);
+                Assert.Equal(2, sms[3].NbParties);
+                Assert.Equal(4, sms[3].NbPayés);
+                // Un émetteur inconnu n'écrit rien
+                Assert.Equal(0, d.Admin.getSMSByIDPraticien(999, ref err).Count);
+            }
+        }
+
+        [Fact]
         public void FichierHorsSchéma_Refusé()
         {
             using (Distant d = Serveur())

@@ -124,7 +124,7 @@ namespace Tests
         {
             File.WriteAllText(Path.Combine(passerelle, "comptes.txt"), "cabinet1;secret;1\n");
             Assert.True(envoi.EnvoiMessageSMS(new EnvoiSMS(new Emetteur(101, true),
-                new Destinataire("0698765432", 502, "M.", "Luc", "Petit", "", "", "", ""), new SMS(false, new string('a', 100), false, DateTime.Now, ""))));
+                new Destinataire("0698765432", 502, "M.", "Luc", "Petit", "", "", "", ""), new SMS(false, new string('a', 200), false, DateTime.Now, ""))));
             Tours(2);
             Assert.Equal(11220, SMS(1).StatutLogique);
             Assert.Empty(Sortie());

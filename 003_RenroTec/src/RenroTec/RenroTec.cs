@@ -41,6 +41,8 @@ namespace RenroTec
             {
                 SMSLog.Log(true, "[RenroTec] Configuration remoting : " + e.Message, true, false);
             }
+            if (!DataAccess.IsRemotingEnable())
+                SMSLog.Log(true, "[RenroTec] Le serveur SMS ne répond pas après l'attente AttenteService", true, false);
             Application.Run(new RenroTec(RépertoireEchange()));
         }
 

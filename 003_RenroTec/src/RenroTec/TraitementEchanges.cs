@@ -1361,9 +1361,50 @@ namespace RenroTec
             throw new Exception("The method or operation is not implemented.");
         }
 
+        /// <summary>
+        /// Sibling layout after the opcode: practitioner, then the client with its phone in its
+        /// first attribute, whose children are the messages (text, appointment date, send date).
+        /// Dates are read as in GetMessage; the parts count is the server's rule, on the longest text.
+        /// </summary>
         private bool EnvoiSMSMultiple(XmlNode node)
         {
-            throw new Exception("The method or operation is not implemented.");
+            int nIdPrat = 0;
+            XmlNode nodeTemp = node.NextSibling;
+            if (!GetPraticien(nodeTemp, ref nIdPrat))
+                return false;
+
+            nodeTemp = nodeTemp.NextSibling;
+            string sTélClient = nodeTemp.Attributes[0].Value;
+            int nbMessages = nodeTemp.ChildNodes.Count;
+            string[] sTextes = new string[nbMessages];
+            DateTime[] dtRendezVous = new DateTime[nbMessages];
+            DateTime[] dtProgrammes = new DateTime[nbMessages];
+            int nbParties = 1;
+            try
+            {
+                for (int i = 0; i < nbMessages; i++)
+                {
+                    XmlNode message = nodeTemp.ChildNodes[i].FirstChild;
+                    sTextes[i] = message.LastChild == null ? string.Empty : message.LastChild.Value;
+                    dtRendezVous[i] = Convert.ToDateTime(message.NextSibling.LastChild.Value);
+                    dtProgrammes[i] = Convert.ToDateTime(message.NextSibling.NextSibling.LastChild.Value);
+                    nbParties = Math.Max(nbParties, sTextes[i].Length / SMSRemotable.LEN_GSM + (sTextes[i].Length % SMSRemotable.LEN_GSM > 0 ? 1 : 0));
+                }
+            }
+            catch (Exception e)
+            {
+                SMSLog.Log(true, "[EnvoiSMSMultiple] : " + e.Message, false, true);
+                return false;
+            }
+
+            string sMsgErreur;
+            // Différés : le nombre de crédits payés est double, comme pour les opcodes 2 et 4
+            if (!EnvoiMultiSMSDistant(out sMsgErreur, nIdPrat, sTélClient, sTextes, dtRendezVous, dtProgrammes, nbParties, 2 * nbParties))
+            {
+                SMSLog.Log(true, "Erreur EnvoiSMSMultiple : " + sMsgErreur, true, false);
+                return false;
+            }
+            return true;
         }
 
         private bool EnvoiMultiSMSDistant(out string sMsgErreur, int nIdPrat, string sTélClient, string[] sTexteMultiples, DateTime[] dtRendezVous, DateTime[] dtProgrammes, int? nbParties, int? nbPayés)
