@@ -192,6 +192,8 @@ namespace Tests
                     Appelle(saisie, "MenuRendezVous_Click", nom, EventArgs.Empty);
                     Appelle(éditeur, "btValider_Click", null, EventArgs.Empty);
                     grille.Rows[grille.RowCount - 1].Selected = true;
+                    // « Par défaut » choisi alors que la cellule courante est la case à cocher
+                    grille.CurrentCell = grille[grille.Columns["ParDéfaut"].Index, grille.RowCount - 1];
                     Appelle(éditeur, "btnDéfaut_Click", null, EventArgs.Empty);
                     éditeur.DialogResult = DialogResult.OK;
                 });
@@ -201,6 +203,23 @@ namespace Tests
                 Assert.Contains("|*Nom|", rdv[1].Texte);
                 Assert.True(rdv[1].ParDéfaut);
                 Assert.False(rdv[0].ParDéfaut);
+                // Une mise à jour que le serveur refuse (rien à écrire) est rendue en échec
+                string err = "";
+                Assert.False(RenroTec.DataAccess.MAJModèles(new dsSMS(), ref err));
+                Assert.NotEqual("", err);
+
+                // Un type sans modèle : l'ajout prend le type affiché
+                dsSMS ds = d.Envoi.ChargeModèlesPourId(101, ref ok);
+                ds.tbModèles.Cast<dsSMS.tbModèlesRow>().Single(m => m.TypeModèle == 3).Delete();
+                Assert.True(d.Envoi.MiseAJourModèles(ds));
+                Tests.Client.Traite(Echange("FormatUIPredef", 13, "<Emetteur Id=\"101\"/>"), f =>
+                {
+                    Privé<RadioButton>(f, "rdGEN").Checked = true;
+                    Appelle(f, "btnAjouter_Click", null, EventArgs.Empty);
+                    f.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal(new[] { "<Cliquez ici pour éditer votre nouveau modèle ici>" }, d.Envoi.ChargeModèlesPourId(101, ref ok).tbModèles
+                    .Cast<dsSMS.tbModèlesRow>().Where(m => m.TypeModèle == 3).Select(m => m.Texte));
             }
         }
 
@@ -285,6 +304,12 @@ namespace Tests
                     d.Envoi.TraiteObjet("Julie-test", new LstEnvoiSMSs { DistantTests.Rappel(Emetteur.enumAction.Suppression, rdv, DateTime.MinValue, 502) });
                     Privé<Button>(statut, "btReFraishir").PerformClick();
                     après = statut.statut[0].strStatut;
+                    // Le serveur arrêté : le rafraîchissement laisse l'affichage et rend le curseur
+                    d.Serveur.StoppeLeServeur();
+                    Distant.FermeConnexionsClient();
+                    Privé<Button>(statut, "btReFraishir").PerformClick();
+                    Assert.Equal("Supprimé", statut.statut[0].strStatut);
+                    Assert.Equal(Cursors.Default, statut.Cursor);
                     return true;
                 });
                 Assert.Equal("A envoyer", avant);

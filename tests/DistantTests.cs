@@ -81,6 +81,19 @@ namespace Tests
                 Assert.True(d.Envoi.TraiteObjet("Julie-test", new LstEnvoiSMSs { Rappel(Action.Suppression, nouveau, DateTime.MinValue) }));
                 Assert.Equal("Supprimé", d.Admin.getStatutFrmByIDPIDCDate(101, 501, nouveau, ref err)[0].strStatut);
                 Assert.Empty(d.Admin.getSMSByIDPraticien(101, ref err).Select("Supprimé = 0"));
+
+                // Un SMS différé sans modèle, déplacé avec un nouveau texte : le nouveau texte est gardé
+                Func<Action, string, DateTime, DateTime, EnvoiSMS> libre = (action, texte, date, ancienne) =>
+                {
+                    SMS message = new SMS(false, texte, true, date, "");
+                    message.DateRendezVous = date;
+                    message.Action = action;
+                    message.AncienneDate = ancienne;
+                    return new EnvoiSMS(new Emetteur(101, true), new Destinataire(501), message);
+                };
+                Assert.True(d.Envoi.TraiteObjet("Julie-test", new LstEnvoiSMSs { libre(Action.Ajout, "Ancien texte", Rdv.AddDays(2), DateTime.MinValue) }));
+                Assert.True(d.Envoi.TraiteObjet("Julie-test", new LstEnvoiSMSs { libre(Action.Modification, "Nouveau texte", Rdv.AddDays(3), Rdv.AddDays(2)) }));
+                Assert.Equal("Nouveau texte", d.Admin.getStatutFrmByIDPIDCDate(101, 501, Rdv.AddDays(3), ref err)[0].Texte);
             }
         }
 
@@ -143,6 +156,11 @@ namespace Tests
                 dsSMS relu = d.Admin.updatePraticien(ds, ref err);
                 Assert.Equal("0199999999", relu.tbPraticiens[0].Téléphone);
                 Assert.Equal(3, relu.tbSMS.Count);
+                Assert.Equal("", err);
+                // Une mise à jour que la base refuse (praticien sans nom) est rendue au client
+                ds.tbPraticiens[0]["Nom"] = DBNull.Value;
+                d.Admin.updatePraticien(ds, ref err);
+                Assert.StartsWith("Update failed", err);
             }
         }
 

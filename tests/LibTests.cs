@@ -44,6 +44,8 @@ namespace Tests
         {
             Assert.Equal("texte secret", CryptageRSA.Décode(CryptageRSA.ByteCode("texte secret")));
             Assert.Null(CryptageRSA.ByteCode(""));
+            // Code rend le texte chiffré en base 64, qui se relit sans perte
+            Assert.Equal("texte secret", CryptageRSA.Décode(System.Convert.FromBase64String(CryptageRSA.Code("texte secret"))));
         }
     }
 }

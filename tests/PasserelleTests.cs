@@ -160,9 +160,10 @@ namespace Tests
             Assert.Equal("", envoi.EnvoiSMS("cabinet1", "secret", "Résultats disponibles.", "cabinet@exemple.fr", "0611223344", 101, DateTime.MinValue, false));
             Assert.Single(Sortie());
             Assert.Equal(3000, SMS(1).StatutLogique);
-            // Le SID rendu par la passerelle est enregistré, avec le nombre de parties
+            // Le SID rendu par la passerelle est enregistré, avec le nombre de parties et le statut
             Assert.Equal(Sortie()[0].Split('|')[0], SMS(1).SID);
             Assert.Equal(1, SMS(1).NbParties);
+            Assert.Equal("0", SMS(1).Statut);
             Tours(2);
             Assert.Single(Sortie());
             Assert.Equal("", envoi.EnvoiSMS("cabinet1", "secret", new string('a', 100), "", "0611223344", 101, DateTime.MinValue, false));

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using libCryptage;
 using libSMSRemotable;
@@ -56,6 +57,39 @@ namespace Tests
 
             ds = envoi.ChargeModèlesPourId(101, ref ok);
             Assert.Equal("Cabinet fermé le |*DateHeure|", ds.tbModèles.Cast<dsSMS.tbModèlesRow>().Single(m => m.TypeModèle == 3).Texte);
+
+            // Un modèle que la base refuse (sans émetteur) : la mise à jour est rendue en échec
+            dsSMS refus = new dsSMS();
+            dsSMS.tbModèlesRow sansEmetteur = (dsSMS.tbModèlesRow)refus.tbModèles.NewRow();
+            sansEmetteur.TypeModèle = 1;
+            sansEmetteur.Texte = "Sans émetteur";
+            refus.tbModèles.AddtbModèlesRow(sansEmetteur);
+            Assert.False(envoi.MiseAJourModèles(refus));
+
+            // La base injoignable : le chargement échoue au lieu de rendre des modèles vides
+            SMSRemotable.sCnx = "Data Source=" + Path.Combine(Path.GetTempPath(), "tests-sms", "absent", "dbSMS.db");
+            Assert.Null(envoi.ChargeModèlesPourId(101, ref ok));
+            Assert.False(ok);
+        }
+
+        [Fact]
+        public void S1_ConfigTxt_ConnexionMaîtreRemplieSansToucherLaBase()
+        {
+            string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.txt");
+            string cnx = SMSRemotable.sCnx;
+            try
+            {
+                File.WriteAllLines(config, new[] { "Config|", "IP|127.0.0.1", "dbSMSCnxMaster|Data Source={0};Initial Catalog=master" });
+                SMSRemotable.InitSettings();
+                Assert.Equal("Data Source=127.0.0.1;Initial Catalog=master", SMSRemotable.sCnxMaster);
+                File.WriteAllLines(config, new[] { "Config|", "dbSMSCnxMaster|" });
+                SMSRemotable.InitSettings();
+                Assert.Equal(cnx, SMSRemotable.sCnx);
+            }
+            finally
+            {
+                File.Delete(config);
+            }
         }
 
         [Fact]
@@ -72,6 +106,11 @@ namespace Tests
             d.Action = libSMSRemotable.Emetteur.enumAction.Modification;
             Assert.True(envoi.TraiteObjet("Julie-test", new LstDestinataires { d }));
             Assert.Equal(6, envoi.RécupèreDélaisRappel(501));
+
+            // Une liste dont un destinataire échoue (modification d'un inconnu) est rendue en échec
+            Destinataire inconnu = new Destinataire("0600000000", 777, "M.", "Luc", "Inconnu", "", "", "", "");
+            inconnu.Action = libSMSRemotable.Emetteur.enumAction.Modification;
+            Assert.False(envoi.TraiteObjet("Julie-test", new LstDestinataires { inconnu, d }));
         }
 
         [Fact]

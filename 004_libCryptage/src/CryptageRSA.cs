@@ -32,7 +32,7 @@ namespace libCryptage
 
 			byte[] byRes = Encrypte(s);
 			if (byRes != null)
-				return uniEncodeur.GetString(byRes);
+				return Convert.ToBase64String(byRes);
 
 			sMsgErreur = "[Code] - erreur d\'encodage: résultat vide";
 			return string.Empty;
@@ -103,11 +103,12 @@ namespace libCryptage
 
 			try {
 				// Create a new instance of RSACryptoServiceProvider.
-				RSACryptoServiceProvider rsaImport = new RSACryptoServiceProvider();
-				rsaImport.ImportParameters(InfoClé);
+				using (RSACryptoServiceProvider rsaImport = new RSACryptoServiceProvider()) {
+					rsaImport.ImportParameters(InfoClé);
 
-				// Encrypt the passed byte array with PKCS#1 v1.5 padding.
-				return rsa.Encrypt(byAChiffrer, false);
+					// Encrypt the passed byte array with PKCS#1 v1.5 padding.
+					return rsaImport.Encrypt(byAChiffrer, false);
+				}
 			}
 			catch(CryptographicException ex) {
 				SMSLog.Log(true, "[RSAEncrypt] : " + ex.Message, false, true);
@@ -125,11 +126,12 @@ namespace libCryptage
 
 			try {
 				// Create a new instance of RSACryptoServiceProvider.
-				RSACryptoServiceProvider rsaImport = new RSACryptoServiceProvider();
-				rsaImport.ImportParameters(InfoClé);
+				using (RSACryptoServiceProvider rsaImport = new RSACryptoServiceProvider()) {
+					rsaImport.ImportParameters(InfoClé);
 
-				// Decrypt the passed byte array with PKCS#1 v1.5 padding.
-				return rsa.Decrypt(byCodé, false);
+					// Decrypt the passed byte array with PKCS#1 v1.5 padding.
+					return rsaImport.Decrypt(byCodé, false);
+				}
 			}
 			catch(CryptographicException ex) {
 				SMSLog.Log(true, "[RSADecrypt] : " + ex.Message, false, true);

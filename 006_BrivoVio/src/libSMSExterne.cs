@@ -200,10 +200,8 @@ namespace BrivoVio
                 IntPtr addrSIDLen = new IntPtr(nSIDLen);
                 StringBuilder bufSID = new StringBuilder(nSIDLen);
                 int nStatusLen = nSIDLen;
-                // This length pointer starts at zero, unlike the SID pointer above and the one in
-                // LibEnvoiSMSComplet, which both start at 256; the native call receives 0 as the
-                // status buffer size here.
-                IntPtr addrStatusLen = new IntPtr();
+                // Like the SID pointer above, the status length starts at the buffer's capacity.
+                IntPtr addrStatusLen = new IntPtr(nStatusLen);
                 StringBuilder bufStatut = new StringBuilder(nStatusLen);
                 uint iRes = 0;
                 String sDate = String.Empty;
@@ -429,13 +427,14 @@ namespace BrivoVio
 
             if (iRes != 0)
             {
-                // Only codes of 100 and above flag a lost connection; codes below 100 return an
-                // empty string with no flag, leaving sStatut as the only sign of the problem.
+                // Only codes of 100 and above flag a lost connection; codes below 100 return the
+                // error text with no flag.
                 if (iRes >= CCSMS_CANTCONNECT)
                 {
                     pasDeCnx = true;
                     return RapporteErreur(iRes);
                 }
+                return RapporteErreur(iRes);
             }
 
             return string.Empty;
@@ -575,9 +574,8 @@ namespace BrivoVio
                             SMSLog.Log(true, "[LibInfoCompte] : Login, mot de passe ou émail incorrect");
                             return "Login, mot de passe ou émail incorrect";
                         }
-                        // String.Split never yields null elements, so this branch cannot be taken;
-                        // an empty field 5 passes as valid.
-                        if(tableRetour[5] == null)
+                        // An empty field 5 means no SMS-ID.
+                        if(String.IsNullOrEmpty(tableRetour[5]))
                         {
                             bLoginPswInvalide = true;
                             bLoginPswInvalide = true;

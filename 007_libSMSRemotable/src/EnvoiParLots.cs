@@ -8,19 +8,22 @@ namespace libSMSRemotable
         public static System.Timers.Timer timer;
         public static void OnVérifieSMS(Object source, System.Timers.ElapsedEventArgs e)
         {
-            // Disabling first keeps a slow batch from overlapping the next tick; every exit path
-            // below must re-enable it or checks stop for good.
+            // Disabling first keeps a slow batch from overlapping the next tick; every exit path,
+            // an exception included, re-enables it in the finally block.
             timer.Enabled = false;
-            SMSLog.Log(false, "[OnVérifieSMS]", true, false);
-            libSMSRemotable.dsSMS dsSMS = new libSMSRemotable.dsSMS();
-            // A false result means nothing was loaded, so the batch step is skipped.
-            if (!TraitementObjets.ChargeSMSATraiter(dsSMS))
+            try
+            {
+                SMSLog.Log(false, "[OnVérifieSMS]", true, false);
+                libSMSRemotable.dsSMS dsSMS = new libSMSRemotable.dsSMS();
+                // A false result means nothing was loaded, so the batch step is skipped.
+                if (!TraitementObjets.ChargeSMSATraiter(dsSMS))
+                    return;
+                SqlCmdBuilder.TraiteLotDeSMS(dsSMS);
+            }
+            finally
             {
                 timer.Enabled = true;
-                return;
             }
-            SqlCmdBuilder.TraiteLotDeSMS(dsSMS);
-            timer.Enabled = true;
         }
     }
 }

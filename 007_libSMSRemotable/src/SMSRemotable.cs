@@ -153,11 +153,11 @@ namespace libSMSRemotable
                     {
                         if (s[1] != string.Empty)
                         {
-                            sCnxMaster = string.Format(s[1], sCnxMaster);
+                            sCnxMaster = string.Format(s[1], sIP);
                         }
                         else
                         {
-                            sCnx = string.Format(s[1], adresses[0].ToString());
+                            sCnxMaster = string.Format(s[1], adresses[0].ToString());
                         }
                     }
                     else if (s[0] == "IntervalRappel")
@@ -392,6 +392,7 @@ namespace libSMSRemotable
             catch (Exception e)
             {
                 SMSLog.Log(true, "[MiseAJourModèles] : " + e.Message, true, false);
+                return false;
             }
 
             return true;
@@ -405,9 +406,11 @@ namespace libSMSRemotable
             if (envoiSMS != null)
             {
 
+                // Every item is handled; the list succeeds only if each of them does.
+                resultat = envoiSMS.Count > 0;
                 foreach (var t in envoiSMS)
                 {
-                    resultat = SqlCmdBuilder.SqlExecuteGestion(t);
+                    resultat = SqlCmdBuilder.SqlExecuteGestion(t) && resultat;
                 }
 
                 return resultat;
@@ -631,7 +634,7 @@ namespace libSMSRemotable
 			{
                 SMSLog.Log(true, "[updatePraticien] : " + e.Message, true, false);
 
-				MessageBox.Show("Update failed " + e.Message, "Julie SMS");
+				erreurMsg = "Update failed " + e.Message;
 			}
 
 			dsSMS ds = new dsSMS();
@@ -747,7 +750,7 @@ namespace libSMSRemotable
                 bool bLoginPswInvalide = false;
                 bool bFonctionNonCapable = false;
                 string[] réponses; 
-                libSMSExterne.LibInfoCompte(login, psw, bFonctionNonCapable, out bAutreErreur, out bLoginPswInvalide, out sRéponse);
+                erreurMsg = libSMSExterne.LibInfoCompte(login, psw, bFonctionNonCapable, out bAutreErreur, out bLoginPswInvalide, out sRéponse);
                 string sTexte = bLoginPswInvalide ? " est invalide" : " est valide";
                 SMSLog.Log(true, "[IAdmin.VerfierCompte] : après LibInfoCompte(CCRequestInfo), compteSMS " + login + sTexte, true, false);
                 if (sRéponse.Length > 0)
@@ -755,7 +758,7 @@ namespace libSMSRemotable
                     réponses = sRéponse.Split(';');
                     if (réponses.Length >= 6)
                     {
-                        if (réponses[5] == null)
+                        if (string.IsNullOrEmpty(réponses[5]))
                         {
                             bLoginPswInvalide = true;
                         } 
@@ -766,9 +769,10 @@ namespace libSMSRemotable
                     }
                 }
 
-                estCompteValide = !bLoginPswInvalide;
+                // Une autre erreur du service externe ne valide pas le compte et fait échouer l'appel.
+                estCompteValide = !bLoginPswInvalide && !bAutreErreur;
                
-                return true;
+                return !bAutreErreur;
             }
             catch (Exception)
             {
@@ -1545,6 +1549,7 @@ namespace libSMSRemotable
             catch (Exception e)
             {
                 SMSLog.Log(true, "[ChargeDsModèles] : " + e.Message, true, false);
+                return false;
             }
             return true;
         }

@@ -786,6 +786,8 @@ namespace libSMSRemotable
             try
             {
                 DateTime dtSave = envoiSMS.Sms.DateEnvoiProgrammé;
+                // Le texte lu de l'ancien SMS ne remplace pas le nouveau
+                String sTexteSave = envoiSMS.Sms.Texte;
                 envoiSMS.Sms.DateEnvoiProgrammé = envoiSMS.Sms.AncienneDate;
                 envoiSMS.Sms.DateRendezVous = envoiSMS.Sms.AncienneDate;
                 SupprimeSMSDifféré(envoiSMS, bCalculDifféré, ref cmd, false);
@@ -793,6 +795,7 @@ namespace libSMSRemotable
                     return false;
                 envoiSMS.Sms.DateEnvoiProgrammé = dtSave;
                 envoiSMS.Sms.DateRendezVous = dtSave;
+                envoiSMS.Sms.Texte = sTexteSave;
                 if (!LanceSMS(ref cmd, envoiSMS))
                     return false;
                 if (!ExecuteCmdAjoutMsgPrédéfini(ref cmd, envoiSMS, false, 1000))
@@ -1539,19 +1542,19 @@ namespace libSMSRemotable
                     envoiSMS.Sms.PasDeConnexion = true;
                 }
 
-                //Inscrire immédiatement en base SMS
-                SqlExecuteUpdate(envoiSMS, bOk, -1, SqlCmdBuilder.enumMàJ.Suppression);  //Erreur
-
-
                 //Si le SMS a été déjà envoyé à SMSinMail et que l'on supprime le SMS... il faut le compter
                 Int32 nStatut = ConvertitStatut(envoiSMS.Sms.Statut, false);
                 if (nStatut == 0 || nStatut == 1 || nStatut == 2 || nStatut == 6 || nStatut == 9)
                 {
                     if (envoiSMS.Emetteur.NbSMS > 0)
                         envoiSMS.Emetteur.NbSMS--;
-                    if(envoiSMS.Emetteur.NbSupprimés>0)
-                        envoiSMS.Emetteur.NbSupprimés++;
+                    envoiSMS.Emetteur.NbSupprimés++;
+                    Ln.tbPraticiensRow.nbSupprimés = envoiSMS.Emetteur.NbSupprimés;
                 }
+
+                //Inscrire immédiatement en base SMS, compteur compris
+                SqlExecuteUpdate(envoiSMS, bOk, -1, SqlCmdBuilder.enumMàJ.Suppression);  //Erreur
+
                 if (nStatut > 100)
                 {
                     if (!envoiSMS.Sms.PasDeConnexion)
@@ -2014,6 +2017,8 @@ namespace libSMSRemotable
                         break;
                     default:
                         SMSLog.Log(true, "Statut physique inconnu : " + nStatut.ToString(),true,false);
+                        // Le statut logique reste inchangé : le SMS reste suivi
+                        Statut = envoiSMS.Sms.StatutLogique;
                         break;
                 }
                 if (Statut != envoiSMS.Sms.StatutLogique

@@ -51,7 +51,7 @@ namespace libSMSRemotable
 					// An empty password skips the update, so bReturn stays false and the
 					// transaction is rolled back.
 					if(loginPsw.ByPsw.Length > 0)
-						bReturn = ExecuteMàJLoginPsw(loginPsw);
+						bReturn = ExecuteMàJLoginPsw(loginPsw, trx);
 					if (bReturn)
 						trx.Commit();
 					else {
@@ -130,18 +130,18 @@ namespace libSMSRemotable
 		/// </summary>
 		/// <param name="loginPsw">Le login et le mot de passe à écrire</param>
 		/// <returns>true si une ligne a été mise à jour</returns>
-		private static bool ExecuteMàJLoginPsw(LoginPsw loginPsw) {
+		private static bool ExecuteMàJLoginPsw(LoginPsw loginPsw, SqlTransaction trx) {
 			taPraticiens ta = new taPraticiens();
 			dsSMS.tbPraticiensDataTable dtp = new dsSMS.tbPraticiensDataTable();
 			int nb = 0;
-			using (SqlConnection cnx = new SqlConnection(SMSRemotable.sCnx)) {
-				try {
-					ta.Connection = cnx;
-					nb = ta.MàJLoginPswCompteParIdJulie(loginPsw.Login, loginPsw.ByPsw, loginPsw.EMail, loginPsw.IdJulie);
-				}
-				catch(Exception e) {
-					SMSLog.Log(true, "[ExecuteMàJLoginPsw] : " + e.Message, true, false);
-				}
+			try {
+				// La mise à jour passe par la connexion et la transaction de l'appelant.
+				ta.Connection = trx.Connection;
+				ta.Transaction = trx;
+				nb = ta.MàJLoginPswCompteParIdJulie(loginPsw.Login, loginPsw.ByPsw, loginPsw.EMail, loginPsw.IdJulie);
+			}
+			catch(Exception e) {
+				SMSLog.Log(true, "[ExecuteMàJLoginPsw] : " + e.Message, true, false);
 			}
 			return nb == 1 ? true : false;
 		}

@@ -296,22 +296,32 @@ namespace AdminSMS
                 && (this.statut.Count > 0))
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                libSMSRemotable.IAdmin controleur
-                            = (libSMSRemotable.IAdmin)
-                                    libSMSRemotable.RemotingHelper.CreateProxy(typeof(libSMSRemotable.IAdmin));
-                // The server is only called when a real remoting proxy was obtained; otherwise the
-                // display stays unchanged.
-                if (RemotingServices.IsTransparentProxy(controleur))
+                try
                 {
-                    string message = "";
-                    libSMSRemotable.dsSMS.tbSMSStatutViewDataTable
-                        tbStatut = controleur.getStatutFrmByIdSMS(this.statut[0].idSMS, ref message);
-                    // Replaces the stored table with the server's answer, which then drives any
-                    // later refresh.
-                    this.changeStatus(ref tbStatut);
-                    this.Invalidate();
+                    libSMSRemotable.IAdmin controleur
+                                = (libSMSRemotable.IAdmin)
+                                        libSMSRemotable.RemotingHelper.CreateProxy(typeof(libSMSRemotable.IAdmin));
+                    // The server is only called when a real remoting proxy was obtained; otherwise, or
+                    // when the server cannot be reached, the display stays unchanged.
+                    if (RemotingServices.IsTransparentProxy(controleur))
+                    {
+                        string message = "";
+                        libSMSRemotable.dsSMS.tbSMSStatutViewDataTable
+                            tbStatut = controleur.getStatutFrmByIdSMS(this.statut[0].idSMS, ref message);
+                        // Replaces the stored table with the server's answer, which then drives any
+                        // later refresh.
+                        this.changeStatus(ref tbStatut);
+                        this.Invalidate();
+                    }
                 }
-                this.Cursor = System.Windows.Forms.Cursors.Default;
+                catch (Exception ex)
+                {
+                    Ixrozo.Log.SMSLog.Log(true, "[btReFraishir_Click] : " + ex.Message, false, true);
+                }
+                finally
+                {
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                }
             }
         
 

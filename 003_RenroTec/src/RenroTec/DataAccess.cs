@@ -751,7 +751,7 @@ namespace RenroTec
             catch (Exception ex)
             {
                 SMSLog.Log(true, "[ChargeModèles] : " + ex.Message, false, true);
-                _erreurMsg = ex.Message;
+                erreurMsg = ex.Message;
             }
             return dsModèles;
         }
@@ -763,11 +763,11 @@ namespace RenroTec
             {
                 if (RemotingServices.IsTransparentProxy(httpEnvoiSMS))
                 {
-                    // A false answer from the server only sets erreurMsg, and the method still
-                    // returns true. Callers need to inspect erreurMsg as well as the result.
+                    // A false answer from the server sets erreurMsg and the method returns false.
                     if (!httpEnvoiSMS.MiseAJourModèles(dsModif))
                     {
                         erreurMsg = "Erreur détectée lors de la mise à jour des modèles de messages prédéfinis.";
+                        return false;
                     }
                 }
                 else

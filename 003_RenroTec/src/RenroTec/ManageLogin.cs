@@ -98,8 +98,12 @@ namespace RenroTec
                             bValide = false;
                         }
                     }
-                    else if (bValide)
-                        DataAccess.UpdateCompte(DataAccess.IDCompte, sLogin, sPsw, sEMail, ref msgErreur);
+                    else if (!DataAccess.UpdateCompte(DataAccess.IDCompte, sLogin, sPsw, sEMail, ref msgErreur))
+                    {
+                        // A failed update, like a failed insert, stops the practitioner link below.
+                        MessageBox.Show(msgErreur, "Cyvelix SMS");
+                        bValide = false;
+                    }
                     // Linking the practitioner depends on IDCompte being set after the insert or
                     // update, not only on bValide.
                     if (DataAccess.IDCompte != null)
@@ -134,9 +138,9 @@ namespace RenroTec
             }
             catch (Exception exp)
             {
-                // Exceptions are only logged, so the caller gets no sign of failure beyond
-                // msgErreur.
+                // Exceptions are logged and handed to the caller in msgErreur.
                 Ixrozo.Log.SMSLog.Log(true, "[Client : ManageCompte] exception: " + exp.Message, true, false);
+                msgErreur = exp.Message;
             }
         }
 

@@ -1086,6 +1086,7 @@ namespace RenroTec
                 return;
             frmAlerteCompte frmAlerte = new frmAlerteCompte(emetteur.Nom);
             frmAlerte.ShowDialog(Form.ActiveForm);
+            frmAlerte.Dispose();
         }
 
         /// <summary>
@@ -1195,6 +1196,7 @@ namespace RenroTec
                             else
                             {
                                 bAnnuleOperation = false;
+                                bValidCompte = false;
                                 frmLoginForm.txtLogin.Text = sLoginSauv;
                                 frmLoginForm.txtPsw.Text = sPswSauv;
                                 frmLoginForm.txtEMail.Text = sEMailSauv;
@@ -1465,12 +1467,14 @@ namespace RenroTec
                 if (!MetàJourModèles(dsModèles))
                 {
                     ui.Close();
+                    ui.Dispose();
                     SMSLog.Log(true, "Erreur de mise à jour des modèles prédéfinis pour l'émetteur n° " + nNumEmett.ToString(), false, true);
                     
                     return false;
                 }
             }
             ui.Close();
+            ui.Dispose();
             return true;
         }
 

@@ -187,9 +187,8 @@ namespace RenroTec
 			// TxtType holds the enum name, e.g. "RDV".
 			LnModèle.TxtType = eTypeModèle.ToString();
             LnModèle.ParDéfaut = false;
-            // The new row copies TypeModèle from the first row shown, so the current view must
-            // already hold a row.
-            LnModèle.TypeModèle = ((dsSMS.tbModèlesRow)((DataView)dgModèles.DataSource)[0].Row).TypeModèle;
+            // The new row takes the type shown, the one the view filters on.
+            LnModèle.TypeModèle = (int)eTypeModèle;
             ds.tbModèles.AddtbModèlesRow(LnModèle);
 
             // With no sort, the added row shows last in the view.
@@ -218,7 +217,7 @@ namespace RenroTec
         private void btnModifier_Click(object sender, EventArgs e)
         {
             if (dgModèles.SelectedRows.Count > 0)
-                dgModèles.SelectedRows[0].Cells["Texte"].Selected = true;
+                dgModèles.CurrentCell = dgModèles.SelectedRows[0].Cells["Texte"];
             dgModèles.BeginEdit(false);
         }
 
@@ -312,7 +311,7 @@ namespace RenroTec
             if (dgModèles.CurrentRow != null)
             {
                 if (dgModèles.SelectedRows.Count > 0)
-                    dgModèles.SelectedRows[0].Cells["Texte"].Selected = true;
+                    dgModèles.CurrentCell = dgModèles.SelectedRows[0].Cells["Texte"];
                 dgModèles.BeginEdit(false);
                 dgModèles.CurrentCell = EditCell;
                 EditCell.Value = ctlSaisie.Text;

@@ -42,9 +42,9 @@ namespace RenroTec
             string sBatPath = sDir + "\\InstallClient.bat";
 
             // If the registry path cannot be written, the setup script is not run and the
-            // installation otherwise ends without reporting the error.
+            // installation fails, so it is rolled back.
             if(!CrééCheminRegistre(sDir))
-                return;
+                throw new InstallException("Le chemin du dossier d'échange n'a pu être écrit dans le registre.");
 
             // création d'un nouveau process
             ProcessStartInfo info = new ProcessStartInfo();			
@@ -59,6 +59,7 @@ namespace RenroTec
 			proc.StartInfo = info;
 			proc.Start();
             proc.WaitForExit();            
+            proc.Dispose();
         }
 
         /// <summary>
@@ -85,22 +86,25 @@ namespace RenroTec
                     // The value is stored as ExpandString, so environment variables in the path
                     // are expanded when it is read.
                     theRegistrySubKey.SetValue("RepEchange", sRepEchangeDir, Microsoft.Win32.RegistryValueKind.ExpandString);
+                    theRegistrySubKey.Close();
                     theRegistryPath.Flush();				
                 }
                 else if (theRegistryPath.OpenSubKey(sKeyNameIxrozo) != null)
                 {
                     Microsoft.Win32.RegistryKey theRegistrySubKey = theRegistryPath.CreateSubKey(sKeyName);
                     theRegistrySubKey.SetValue("RepEchange", sRepEchangeDir, Microsoft.Win32.RegistryValueKind.ExpandString);
+                    theRegistrySubKey.Close();
                     theRegistryPath.Flush();										
                 }
                 else
                 {
                     // CreateSubKey would also create the missing parent key, so creating Cyvelix
                     // first is not needed to create SMS.
-                    theRegistryPath.CreateSubKey(sKeyNameIxrozo);
+                    theRegistryPath.CreateSubKey(sKeyNameIxrozo).Close();
                     Microsoft.Win32.RegistryKey theRegistrySubKey = theRegistryPath.CreateSubKey(sKeyName);
                     theRegistrySubKey.SetValue("RepEchange", sRepEchangeDir, Microsoft.Win32.RegistryValueKind.ExpandString);
                     theRegistrySubKey.Flush();					
+                    theRegistrySubKey.Close();
                 }
             }
             catch (Exception)

@@ -227,12 +227,12 @@ namespace SMSControls
 
           case "Valider Edition":
             // "Valider Edition" confirms the edit.
-            OnFinDeSaisie(false);
+            OnFinDeSaisie?.Invoke(false);
             break;
 
           case "Annuler Edition":
             // "Annuler Edition" cancels it.
-            OnFinDeSaisie(true);
+            OnFinDeSaisie?.Invoke(true);
             break;
 
         }
