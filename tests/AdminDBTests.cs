@@ -33,6 +33,11 @@ namespace Tests
                 Assert.DoesNotContain("@@", File.ReadAllText(Path.Combine(scripts, script)));
             Assert.Contains("/MO 7 /ST 02:30", File.ReadAllText(Path.Combine(scripts, "CreateTaskBackupJulieSMS.cmd")));
             Assert.Contains("DISK='/tmp/sauvegardes-sms\\dbSMS_", File.ReadAllText(Path.Combine(scripts, "BackupJulieSMS.cmd")));
+
+            // Sans dossier de sauvegarde (sous Windows, clé absente du registre), le modèle non rempli n'est pas lancé
+            DBAdminComponent.DBBackupFolder = null;
+            Assert.False(DBAdminComponent.CreateBackupTask());
+            Assert.Equal("Les paramètres de sauvegarde n'ont pu être placés dans les scripts.", DBAdminComponent.ProcessMsg);
         }
     }
 }

@@ -115,17 +115,24 @@ namespace IXROZO.DataBase.AdminDB
                 File.Copy(@".\Templates\RestoreJulieSMSTemplate.cmd", subDirScriptCommand + scriptRestore);
                 File.Copy(@".\Templates\CreateTaskBackupJulieSMSTemplate.cmd", subDirScriptCommand + scriptBackupTask);
 
-                ReplaceExprToFile(outputFile, outputFile, exprToFind, exprToPlace);
-                ReplaceExprToFile(outputFileRestore, outputFileRestore, exprToFind, exprToPlace);
-                ReplaceExprToFile(outputFileTask, outputFileTask, exprToFind, exprToPlace);
+                bool bRemplacé = ReplaceExprToFile(outputFile, outputFile, exprToFind, exprToPlace);
+                bRemplacé &= ReplaceExprToFile(outputFileRestore, outputFileRestore, exprToFind, exprToPlace);
+                bRemplacé &= ReplaceExprToFile(outputFileTask, outputFileTask, exprToFind, exprToPlace);
+
+                // A failed substitution stops here, so a template whose placeholders are still in
+                // place is never run.
+                if (!bRemplacé)
+                {
+                    ProcessCode = -1;
+                    ProcessMsg = "Les paramètres de sauvegarde n'ont pu être placés dans les scripts.";
+                    return false;
+                }
                 
                 // The shared ProcessCode and ProcessMsg are overwritten by the run. Callers read
                 // them after a false return.
                 ExecuteExternalCommand(outputFileTask, ref ProcessCode, ref ProcessMsg);
 
-                // The returned flag depends only on the exit code of the task script.
-                // ReplaceExprToFile results are ignored, so a failed substitution still runs the
-                // copied template.
+                // The returned flag then depends only on the exit code of the task script.
                 if (ProcessCode == 0)
                     return true;
                 else
@@ -259,6 +266,7 @@ namespace IXROZO.DataBase.AdminDB
                     codeExit = proc.ExitCode;
                     msgExit = "";
                 }
+                proc.Dispose();
 
             }
             catch (Exception err)

@@ -562,7 +562,7 @@ namespace libLog
             path.CloseFigure();
             // The Region is built from the path's geometry at this point. Later edits to the point
             // list have no effect on a Region that has already been returned.
-            return new Region(path);
+            using (path) return new Region(path);
         }
     }
 }

@@ -91,6 +91,7 @@ namespace libLog
             // Once assigned to a form, anything outside this region is neither drawn nor
             // clickable, so the corners between the curve and the rectangle become see-through.
             Region form = new Region(p);
+            p.Dispose();
             // Each call builds a new Region that the caller receives, so a form can own its copy
             // without sharing it with other forms.
             return form;
@@ -157,6 +158,7 @@ namespace libLog
             // Pixels outside this region are not painted or hit-tested on the form that receives
             // it.
             Region form = new Region(p);
+            p.Dispose();
             // A new Region comes back on every call. Calling this repeatedly, for example on each
             // resize, creates a new object each time.
             return form;

@@ -31,7 +31,7 @@ namespace libLog
             gMObj.CloseFigure();
             // The region is filled from the closed path. The area inside the polygon stays visible
             // and everything outside it is cut off.
-            return new Region(gMObj);
+            using (gMObj) return new Region(gMObj);
         }
     }
 }

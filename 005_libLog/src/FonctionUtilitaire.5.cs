@@ -163,7 +163,7 @@ namespace libLog
             // uses it, since Region holds a GDI+ handle. Each call builds a fresh path and a fresh
             // region, so storing the result is cheaper than calling this again on every resize or
             // repaint.
-            return new Region(MonPath);
+            using (MonPath) return new Region(MonPath);
 
         }
 

@@ -443,11 +443,10 @@ namespace libLog
             // ever appended to this path, since anything added after CloseFigure starts a new
             // figure instead of extending this one.
             gp.CloseFigure();
-            // Region copies the path's interior, so the local GraphicsPath is no longer needed
-            // once this returns; it is not disposed here and is left to the garbage collector. The
-            // caller owns the returned Region and should dispose of it once the form no longer
-            // uses it.
-            return new Region(gp);
+            // Region copies the path's interior, so the local GraphicsPath is disposed once the
+            // Region is built. The caller owns the returned Region and should dispose of it once
+            // the form no longer uses it.
+            using (gp) return new Region(gp);
         }
     }
 }

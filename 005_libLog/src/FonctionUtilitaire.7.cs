@@ -33,7 +33,7 @@ namespace libLog {
             GP.CloseFigure();
             // The Region is filled with the path's default fill mode. Because the outline does not
             // cross itself, the region covers everything inside it and nothing outside it.
-            return new Region(GP);
+            using (GP) return new Region(GP);
         }
     }
 }

@@ -134,10 +134,9 @@ namespace libLog
             // The polygon figure is already closed, so this call only makes the end of the figure
             // explicit. Without it the region would still be the same shape.
             graphicsPath.CloseFigure();
-            // The Region copies the path's shape, but the GraphicsPath is never disposed here and
-            // its native handle stays until finalization. Wrapping it in a using block would not
-            // change the result.
+            // The Region copies the path's shape, so the GraphicsPath is disposed right after.
             Region region = new Region(graphicsPath);
+            graphicsPath.Dispose();
             return region;
         }
     }

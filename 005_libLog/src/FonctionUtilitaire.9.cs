@@ -110,7 +110,7 @@ namespace libLog
             gp.CloseFigure();
             // The caller owns the returned Region and should dispose of it when it is no longer
             // applied to a control.
-            return new Region(gp);
+            using (gp) return new Region(gp);
         }
         #endregion
 

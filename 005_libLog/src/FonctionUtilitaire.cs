@@ -132,9 +132,9 @@ namespace libLog
             }
             // Walks from bottom to top and keeps the rightmost non-transparent pixel of each
             // sampled row.
-            for (int i = img.Height - 1; i > 0; i = i-2)
+            for (int i = img.Height - 1; i >= 0; i = i-2)
             {
-                for (int j = img.Width - 1; j > 0; --j)
+                for (int j = img.Width - 1; j >= 0; --j)
                 {
                     Color cc = img.GetPixel(j, i);
                     if ((cc.B != transpColor.B) || (cc.G != transpColor.G) || (cc.R != transpColor.R) || (cc.A != transpColor.A))
@@ -151,10 +151,13 @@ namespace libLog
             CoinSup.AddRange(CoinInf);
 
             GraphicsPath gp = new GraphicsPath();
-            gp.AddPolygon(CoinSup.ToArray());
+            // Fewer than three points enclose no area: the path, and so the region, stays empty.
+            if (CoinSup.Count >= 3)
+                gp.AddPolygon(CoinSup.ToArray());
             gp.CloseFigure();
    
             System.Drawing.Region rgn = new System.Drawing.Region(gp);
+            gp.Dispose();
 
             return rgn;
         }

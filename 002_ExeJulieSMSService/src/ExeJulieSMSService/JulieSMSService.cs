@@ -50,6 +50,8 @@ namespace ExeJulieSMSService
         // Without this the service control manager never sends pause or continue, and OnPause and
         // OnContinue never run.
         this.CanPauseAndContinue = true;
+        // Without this OnShutdown is never called at system shutdown.
+        this.CanShutdown = true;
         this.CanHandleSessionChangeEvent = false;
         // Turns off the automatic event log entries; each transition is logged through SMSLog
         // instead.

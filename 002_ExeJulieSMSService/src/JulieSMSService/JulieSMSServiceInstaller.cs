@@ -61,6 +61,7 @@ namespace JulieSMSService
       executeInstall.Start();
       // Blocks the install until Install.bat exits.
       executeInstall.WaitForExit();
+      executeInstall.Dispose();
     }		// public override void Install
 
     public override void Uninstall(IDictionary dctSavedState)
@@ -82,6 +83,9 @@ namespace JulieSMSService
 	    processInfo.UseShellExecute = true;
 	    executeUnInstall.StartInfo = processInfo;
 	    executeUnInstall.Start();
+	    // Waits for UnInstall.bat, so it ends before base.Uninstall removes the service.
+	    executeUnInstall.WaitForExit();
+	    executeUnInstall.Dispose();
     }
 
     /// <summary> 

@@ -189,10 +189,11 @@ namespace Ixrozo.Log
                     string s = string.Empty;
                     // The date and time parts follow the current culture, so the line format
                     // varies by machine. Milliseconds are always padded to three digits, for
-                    // example 7 becomes "007".
-                    s = DateTime.Now.ToShortDateString()+ " "
-                        + DateTime.Now.ToLongTimeString()+ "."
-                        + DateTime.Now.Millisecond.ToString("000")+" : ";
+                    // example 7 becomes "007". All parts come from one reading of the clock.
+                    DateTime maintenant = DateTime.Now;
+                    s = maintenant.ToShortDateString()+ " "
+                        + maintenant.ToLongTimeString()+ "."
+                        + maintenant.Millisecond.ToString("000")+" : ";
                     if (enErreur)
                     {
                         s += "ERROR - ";
@@ -228,9 +229,10 @@ namespace Ixrozo.Log
                 {
                     if (w == null) { return false; }
                     w.AutoFlush = true;
-                    string s = DateTime.Now.ToShortDateString() + " "
-                        + DateTime.Now.ToLongTimeString() + "."
-                        + DateTime.Now.Millisecond.ToString("000")+" : ";
+                    DateTime maintenant = DateTime.Now;
+                    string s = maintenant.ToShortDateString() + " "
+                        + maintenant.ToLongTimeString() + "."
+                        + maintenant.Millisecond.ToString("000")+" : ";
                     if (enErreur)
                     {
                         s += "ERROR - ";
