@@ -432,7 +432,6 @@ namespace BrivoVio
                 if (iRes >= CCSMS_CANTCONNECT)
                 {
                     pasDeCnx = true;
-                    return RapporteErreur(iRes);
                 }
                 return RapporteErreur(iRes);
             }

@@ -157,7 +157,7 @@ namespace libSMSRemotable
                         }
                         else
                         {
-                            sCnxMaster = string.Format(s[1], adresses[0].ToString());
+                            sCnxMaster = string.Empty;
                         }
                     }
                     else if (s[0] == "IntervalRappel")
