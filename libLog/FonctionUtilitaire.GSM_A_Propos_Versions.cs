@@ -105,7 +105,7 @@ namespace libLog
             // AddPolygon takes the points in order, and reordering them would produce a
             // self-crossing outline. The last point (402,1) joins back to the first point (100,0),
             // which forms the top edge.
-            gp.AddPolygon(lStorage.ToArray()[0]);
+            gp.AddPolygon(lStorage[0]);
             // Closing the figure makes the edge from the last point back to the first explicit.
             gp.CloseFigure();
             // The caller owns the returned Region and should dispose of it when it is no longer

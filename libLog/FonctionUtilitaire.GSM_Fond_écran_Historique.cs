@@ -21,8 +21,6 @@ namespace libLog
             // This list collects the outline vertices in drawing order. Only the order matters to
             // the shape; the list itself is discarded once converted to an array.
             List<Point> ListPoint = new List<Point>();
-            // AddPolygon takes an array, so the list is copied into this before the path is built.
-            Point[] tabPoint;
             // The path is built once, only to give the Region its shape.
             System.Drawing.Drawing2D.GraphicsPath MonPath;
 
@@ -145,16 +143,12 @@ namespace libLog
             ,new Point(985,50),new Point(985,48),new Point(985,46),new Point(985,44),new Point(985,42),new Point(985,40)
             ,new Point(984,38),new Point(984,36),new Point(984,34),new Point(983,32),new Point(982,30),new Point(981,28)
             ,new Point(980,26),new Point(977,24),new Point(975,22),new Point(973,20),new Point(969,18),new Point(965,16)});
-            // This snapshot holds the complete outline. Any point added to the list after this
-            // line would not be part of the shape.
-            tabPoint = ListPoint.ToArray();
-
             // The path uses its default fill mode. This only matters if the outline is edited so
             // that its edges cross.
             MonPath = new System.Drawing.Drawing2D.GraphicsPath();
             // A polygon needs at least three points to enclose any area. With the points listed
             // above it encloses the whole background shape, corners included.
-            MonPath.AddPolygon(tabPoint);
+            MonPath.AddPolygon(ListPoint.ToArray());
             // The figure is marked closed so the last point joins the first. That join is what
             // forms the top edge at y = 16.
             MonPath.CloseFigure();

@@ -66,8 +66,7 @@ namespace libLog
 
         public static string FormatageNumTel(string NumTel)
         {
-            string resultat = "";
-            resultat = NettoieNumTel(NumTel);
+            string resultat = NettoieNumTel(NumTel);
             if (resultat.Length == 10)
             {
                 // Convert.ToInt64 drops the leading zero, and the "0#" pattern restores it, e.g.
@@ -95,7 +94,7 @@ namespace libLog
             {
                 for (int i = 0; i < NumTel.Length; i++)
                 {
-                    if (Char.IsDigit(NumTel[i]) == true)
+                    if (Char.IsDigit(NumTel[i]))
                     {
                         resultat = resultat + NumTel[i];
                     }
@@ -110,8 +109,8 @@ namespace libLog
         /// </summary>
         public static Region CreeRegionDepuisBitmap(Bitmap img, Color transpColor)
         {
-            System.Collections.Generic.List<Point> CoinSup = new System.Collections.Generic.List<Point>();
-            System.Collections.Generic.List<Point> CoinInf = new System.Collections.Generic.List<Point>();
+            List<Point> CoinSup = new List<Point>();
+            List<Point> CoinInf = new List<Point>();
 
             // Samples every second row and keeps the leftmost non-transparent pixel. Rows that are
             // entirely transparent add no point.
@@ -156,7 +155,7 @@ namespace libLog
                 gp.AddPolygon(CoinSup.ToArray());
             gp.CloseFigure();
    
-            System.Drawing.Region rgn = new System.Drawing.Region(gp);
+            Region rgn = new Region(gp);
             gp.Dispose();
 
             return rgn;

@@ -120,10 +120,9 @@ namespace Ixrozo.Log
                 string fileLogNoExt = Path.GetDirectoryName(fileLog) + "\\" + Path.GetFileNameWithoutExtension(fileLog);
                 string sNewLog = "";
                 string s           = "";
-                int nbArchive      = NB_ARCHIVES;
                 // File.Move throws if the target exists, so the oldest slot is emptied first to
                 // free room for the shift.
-                sNewLog = fileLogNoExt + "_" + (nbArchive - 1).ToString() + ".txt";
+                sNewLog = fileLogNoExt + "_" + (NB_ARCHIVES - 1).ToString() + ".txt";
                 if (File.Exists(sNewLog))
                 {
                     File.Delete(sNewLog);
@@ -131,7 +130,7 @@ namespace Ixrozo.Log
                 // Shifting runs from the highest index down: _29 moves to _30, and so on until _1
                 // moves to _2. Going upward would overwrite archives before they are moved. Gaps
                 // in the sequence are skipped.
-                for (int i = nbArchive - 1; i > 1; i--)
+                for (int i = NB_ARCHIVES - 1; i > 1; i--)
                 {
                     sNewLog = fileLogNoExt + "_" + (i - 1).ToString() + ".txt";
                     s = fileLogNoExt + "_" + i.ToString() + ".txt";
