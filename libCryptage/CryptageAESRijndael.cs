@@ -15,7 +15,7 @@ namespace libCryptage
 		#region Méthodes Publiques
 		public static byte[] Code(string s, ref byte[] byClé, ref byte[] byScramble)
 		{
-			System.Text.UTF8Encoding utfE = new System.Text.UTF8Encoding();
+			UTF8Encoding utfE = new UTF8Encoding();
 			RC2CryptoServiceProvider rc = new RC2CryptoServiceProvider();
 			
 			byte[] byData = utfE.GetBytes(s);
@@ -47,7 +47,7 @@ namespace libCryptage
 
 		public static string Décode(byte[] byCodé)
 		{
-			System.Text.UTF8Encoding utfE = new System.Text.UTF8Encoding();
+			UTF8Encoding utfE = new UTF8Encoding();
 			RC2CryptoServiceProvider rc = new RC2CryptoServiceProvider();
 
 			MemoryStream ms = new MemoryStream(byCodé);
