@@ -1,6 +1,6 @@
 /*
  * Remplaçant (stand-in) de la bibliothèque native de la passerelle SMS, Library\CCSMS.dll, appelée
- * par 006_BrivoVio/libSMSExterne. Construite en libccsms.so (gcc) et associée par le dllmap de
+ * par BrivoVio/libSMSExterne. Construite en libccsms.so (gcc) et associée par le dllmap de
  * libSMSExterne.dll.config. Seuls les points d'entrée appelés existent.
  *
  * La passerelle est un modèle simple, en fichiers, dans le dossier que nomme la variable
