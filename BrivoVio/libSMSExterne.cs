@@ -199,10 +199,9 @@ namespace BrivoVio
                 // can read the capacity and write back a length; it is a length, not an address.
                 IntPtr addrSIDLen = new IntPtr(nSIDLen);
                 StringBuilder bufSID = new StringBuilder(nSIDLen);
-                int nStatusLen = nSIDLen;
                 // Like the SID pointer above, the status length starts at the buffer's capacity.
-                IntPtr addrStatusLen = new IntPtr(nStatusLen);
-                StringBuilder bufStatut = new StringBuilder(nStatusLen);
+                IntPtr addrStatusLen = new IntPtr(nSIDLen);
+                StringBuilder bufStatut = new StringBuilder(nSIDLen);
                 uint iRes = 0;
                 String sDate = String.Empty;
 
@@ -243,9 +242,9 @@ namespace BrivoVio
                                                                         bufSID, ref addrSIDLen, bufStatut, ref addrStatusLen);
                     }
                     SMSLog.CnxStatut(iRes != 0, iRes.ToString(), "[CCSendSMS] (LibEnvoiSMS) iRes=" + iRes.ToString()
-                                                            + " - RID= " + sRid.ToString()
+                                                            + " - RID= " + sRid
                                                             + " - SID=" + bufSID.ToString() + " - Statut=" + bufStatut.ToString());
-                    SMSLog.Log(false, "[CCSendSMS] iRes=" + iRes.ToString() + " - RID= " + sRid.ToString()
+                    SMSLog.Log(false, "[CCSendSMS] iRes=" + iRes.ToString() + " - RID= " + sRid
                                                             + " - SID=" + bufSID.ToString() + " - Statut=" + bufStatut.ToString());
                     #endregion
                 }
@@ -307,9 +306,8 @@ namespace BrivoVio
                 int taille = 256;
                 IntPtr addrSIDLen = new IntPtr(taille);
                 StringBuilder bufSID = new StringBuilder(taille);
-                int Statustaille = taille;
-                IntPtr addrStatusLen = new IntPtr(Statustaille);
-                StringBuilder bufStatut = new StringBuilder(Statustaille);
+                IntPtr addrStatusLen = new IntPtr(taille);
+                StringBuilder bufStatut = new StringBuilder(taille);
 
                 uint iRes = 0;
 
@@ -342,9 +340,9 @@ namespace BrivoVio
                     // means "the send was attempted", not "delivered".
                     isSend = true;
                     SMSLog.CnxStatut(iRes != 0, iRes.ToString(), "[CCSendSMS] (LibEnvoiSMSComplet) iRes=" + iRes.ToString()
-                                                            + " - RID= " + sRid.ToString()
+                                                            + " - RID= " + sRid
                                                             + " - SID=" + bufSID.ToString() + " - Statut=" + bufStatut.ToString());
-                    SMSLog.Log(false, "[CCSendSMS] iRes=" + iRes.ToString() + " - RID= " + sRid.ToString()
+                    SMSLog.Log(false, "[CCSendSMS] iRes=" + iRes.ToString() + " - RID= " + sRid
                                                             + " - SID=" + bufSID.ToString() + " - Statut=" + bufStatut.ToString());
                 }
                 else
@@ -367,7 +365,7 @@ namespace BrivoVio
                     bPasDeConnexion = true;
                     return RapporteErreur(iRes);
                 }
-                else if (iRes != 0 || (iRes == 0 && sSid.ToString()==""))
+                else if (iRes != 0 || (iRes == 0 && sSid==""))
                 {
                     bAutreErreur = true;
                 }
@@ -403,17 +401,16 @@ namespace BrivoVio
             uint iRes = 0;
             try
             {
-                // The log tag names LibEnvoiSMSComplet although this is the status method.
-                SMSLog.Log(false, "[LibEnvoiSMSComplet] : avant appel CCReportSMS");
+                SMSLog.Log(false, "[LibStatutSMS] : avant appel CCReportSMS");
                 lock (staticSyncRoot)
                 {
                     iRes = CCReportSMS(sLogin, sPsw, sRid, CCFTP_FTP, sSid, bufStatut, ref addrStatusLen);
                 }
                 SMSLog.CnxStatut(iRes != 0, iRes.ToString(), "[CCReportSMS] (LibStatutSMS) iRes=" + iRes.ToString()
-                                                        + " - RID= " + sRid.ToString()
-                                                        + " - SID=" + sSid.ToString() + " - Statut=" + bufStatut.ToString());
-                SMSLog.Log(false, "[CCReportSMS] iRes=" + iRes.ToString() + " - RID= " + sRid.ToString()
-                                                        + " - SID=" + sSid.ToString() + " - Statut=" + bufStatut.ToString());
+                                                        + " - RID= " + sRid
+                                                        + " - SID=" + sSid + " - Statut=" + bufStatut.ToString());
+                SMSLog.Log(false, "[CCReportSMS] iRes=" + iRes.ToString() + " - RID= " + sRid
+                                                        + " - SID=" + sSid + " - Statut=" + bufStatut.ToString());
 
             }
             catch (Exception e)
@@ -459,10 +456,10 @@ namespace BrivoVio
                     iRes = CCDeleteSMS(sLogin, sPsw, sRid, sSid, CCFTP_FTP, bufStatut, ref addrStatusLen);
                 }
                 SMSLog.CnxStatut(iRes != 0, iRes.ToString(), "[CCDeleteSMS] (LibEnvoiSupprime) iRes=" + iRes.ToString()
-                                                        + " - RID= " + sRid.ToString()
-                                                        + " - SID=" + sSid.ToString() + " - Statut=" + bufStatut.ToString());
-                SMSLog.Log(false, "[CCDeleteSMS] iRes=" + iRes.ToString() + " - RID= " + sRid.ToString()
-                                                        + " - SID=" + sSid.ToString() + " - Statut=" + bufStatut.ToString());
+                                                        + " - RID= " + sRid
+                                                        + " - SID=" + sSid + " - Statut=" + bufStatut.ToString());
+                SMSLog.Log(false, "[CCDeleteSMS] iRes=" + iRes.ToString() + " - RID= " + sRid
+                                                        + " - SID=" + sSid + " - Statut=" + bufStatut.ToString());
             }
             catch (Exception e)
             {
@@ -526,9 +523,9 @@ namespace BrivoVio
                     iRes = CCRequestInfo(sLogin, sPsw, bufRid, CCFTP_FTP, bufRes, ref atRes);
                 }
                 SMSLog.CnxStatut(iRes != 0, iRes.ToString(), "[CCRequestInfo] (LibInfoCompte) iRes=" + iRes.ToString()
-                                                        + " - RID= " + bufRid.ToString()
+                                                        + " - RID= " + bufRid
                                                         + " - SID=* - Statut=" + bufRes.ToString());
-                SMSLog.Log(false, "[CCRequestInfo] iRes=" + iRes.ToString() + " - RID= " + bufRid.ToString()
+                SMSLog.Log(false, "[CCRequestInfo] iRes=" + iRes.ToString() + " - RID= " + bufRid
                                                         + " - Statut=" + bufRes.ToString());
             }
             catch (Exception e)
@@ -576,7 +573,6 @@ namespace BrivoVio
                         // An empty field 5 means no SMS-ID.
                         if(String.IsNullOrEmpty(tableRetour[5]))
                         {
-                            bLoginPswInvalide = true;
                             bLoginPswInvalide = true;
                             SMSLog.Log(true, "[LibInfoCompte] : Login, mot de passe ou émail incorrect et SMS-ID absent");
                             return "Login, mot de passe ou émail incorrect";
