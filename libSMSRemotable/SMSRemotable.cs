@@ -276,7 +276,7 @@ namespace libSMSRemotable
                 return "id de praticien invalide!";
             }
 
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             dsSMS.tbPraticiensDataTable tbP = new dsSMS.tbPraticiensDataTable();
 
             int nResult = 0;
@@ -378,7 +378,7 @@ namespace libSMSRemotable
         bool IEnvoiSMS.MiseAJourModèles(dsSMS dsModifs)
         {
             int n = 0;
-            libSMSRemotable.dsSMSTableAdapters.taModèles taMàJ = new libSMSRemotable.dsSMSTableAdapters.taModèles();
+            taModèles taMàJ = new taModèles();
 
             try
             {
@@ -454,7 +454,7 @@ namespace libSMSRemotable
         {
             int n = -1;
 
-            libSMSRemotable.dsSMSTableAdapters.taClients taD = new libSMSRemotable.dsSMSTableAdapters.taClients();
+            taClients taD = new taClients();
 
             using (SqlConnection cnx = new SqlConnection(sCnx))
             {
@@ -487,7 +487,7 @@ namespace libSMSRemotable
         {
             int n = 0;
 
-            libSMSRemotable.dsSMSTableAdapters.taSMS taS = new libSMSRemotable.dsSMSTableAdapters.taSMS();
+            taSMS taS = new taSMS();
 
             using (SqlConnection cnx = new SqlConnection(sCnx))
             {
@@ -680,7 +680,7 @@ namespace libSMSRemotable
         {
             erreurMsg = String.Empty;
 
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             taP.Update(tbP);
         }
 
@@ -995,11 +995,11 @@ namespace libSMSRemotable
              int nResult = 0;
 
              bool bImmédiat = true;
-             int nErreur = sRid == string.Empty ? 1000 : 3000;
+             int nErreur = sRid == string.Empty ? (Int32)SqlCmdBuilder.enumStatut.ATraiter : (Int32)SqlCmdBuilder.enumStatut.AttenteStatut;
 
              if (bPasDeConnexion)
              {
-                 nErreur = 1000;
+                 nErreur = (Int32)SqlCmdBuilder.enumStatut.ATraiter;
              }
              else if (bAutreErreur)
              {
@@ -1086,7 +1086,7 @@ namespace libSMSRemotable
         private bool ModifieEmetteur(Emetteur emetteur)
         {
             int n = 0;
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             dsSMS.tbPraticiensDataTable tbP = new dsSMS.tbPraticiensDataTable();
 
             using (SqlConnection cnx = new SqlConnection(sCnx))
@@ -1153,7 +1153,7 @@ namespace libSMSRemotable
 
             int nResultGlobal = 0;
 
-            libSMSRemotable.dsSMSTableAdapters.taSMS taS = new libSMSRemotable.dsSMSTableAdapters.taSMS();
+            taSMS taS = new taSMS();
 
             using (SqlConnection cnx = new SqlConnection(sCnx))
             {
@@ -1572,7 +1572,7 @@ namespace libSMSRemotable
                 return false;
             }
 
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             dsSMS.tbPraticiensDataTable tbP = new dsSMS.tbPraticiensDataTable();
 
             int nResult = 0;
@@ -1623,7 +1623,7 @@ namespace libSMSRemotable
                 return false;
             }
 
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             dsSMS.tbPraticiensDataTable tbP = new dsSMS.tbPraticiensDataTable();
 
             int nResult = 0;
@@ -1688,7 +1688,7 @@ namespace libSMSRemotable
                 return false;
             }
 
-            libSMSRemotable.dsSMSTableAdapters.taPraticiens taP = new libSMSRemotable.dsSMSTableAdapters.taPraticiens();
+            taPraticiens taP = new taPraticiens();
             dsSMS.tbPraticiensDataTable tbP = new dsSMS.tbPraticiensDataTable();
 
             int nResult = 0;
@@ -1866,7 +1866,7 @@ namespace libSMSRemotable
                                              string sLogin, string sPsw, DateTime dtPrévue, bool bFlash, int nIdDest)
         {
 
-            int nbParties = sSMS.Length / 157 + (sSMS.Length % 157 > 0 ? 1 : 0);
+            int nbParties = sSMS.Length / LEN_GSM + (sSMS.Length % LEN_GSM > 0 ? 1 : 0);
 
 			// cette fonction n'est adaptée qu'au texte libre (donc avec un compte gsm)
 			// le compte unicode passe par le mode programmation.

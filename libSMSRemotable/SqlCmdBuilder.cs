@@ -41,7 +41,7 @@ namespace libSMSRemotable
         {
             try
             {
-                Int32 rows_seleted = 0;
+                Int32 rows_selected = 0;
 
                 //Détermination de l'existence de l'émetteur
                     if (emetteur.IdJulie > 0)
@@ -50,9 +50,9 @@ namespace libSMSRemotable
                         st.Append(AdaptSQL(emetteur.IdJulie.ToString()));
                         st.AppendLine(");");
                         cmd.CommandText = st.ToString();
-                        rows_seleted = (Int32)cmd.ExecuteScalar();
+                        rows_selected = (Int32)cmd.ExecuteScalar();
                     }
-                return (rows_seleted < 1) ? false : true;
+                return rows_selected >= 1;
             }
             catch (Exception excp)
             {
@@ -234,7 +234,7 @@ namespace libSMSRemotable
                 st.Append(destinataire.idClientJulie.ToString());
                 st.AppendLine(");");
                 cmd.CommandText = st.ToString();
-                return  (Int32)cmd.ExecuteScalar() == 1 ? true : false;
+                return  (Int32)cmd.ExecuteScalar() == 1;
             }
             catch (Exception excp)
             {
@@ -798,7 +798,7 @@ namespace libSMSRemotable
                 envoiSMS.Sms.Texte = sTexteSave;
                 if (!LanceSMS(ref cmd, envoiSMS))
                     return false;
-                if (!ExecuteCmdAjoutMsgPrédéfini(ref cmd, envoiSMS, false, 1000))
+                if (!ExecuteCmdAjoutMsgPrédéfini(ref cmd, envoiSMS, false, (Int32)SqlCmdBuilder.enumStatut.ATraiter))
                     return false;
                 return true;
             }
@@ -1307,7 +1307,7 @@ namespace libSMSRemotable
         {
             try
             {
-                String sSelf;
+                String sCodeRésultat;
                 Boolean bPasDeCnx = false, bLoginPswInvalide = false;
                 String sRetour = String.Empty;
                 int nbRestants = -1;
@@ -1329,8 +1329,8 @@ namespace libSMSRemotable
                         sRetFields = sRetour.Split(';');
                         if (sRetFields.Length >= 5)
                         {
-                            sSelf = sRetFields[3];
-                            if (sSelf == "110")
+                            sCodeRésultat = sRetFields[3];
+                            if (sCodeRésultat == BrivoVio.libSMSExterne.CCCGI_LOGIN.ToString())
                                 bPasDeCnx = true;
                             else
                             {
@@ -1645,11 +1645,11 @@ namespace libSMSRemotable
                 envoiSMS.Sms.Action = Emetteur.enumAction.Ajout;
                 int nLongueur = envoiSMS.Sms.Encodage == SMS.enumEncodage.GSM ? SMSRemotable.LEN_GSM : SMSRemotable.LEN_UTF16;
                 envoiSMS.Sms.NombreDeParties = 1;
-                uint u1= (uint)Math.Ceiling((double)(envoiSMS.Sms.Texte.Length / nLongueur));
+                uint nbParties= (uint)Math.Ceiling((double)(envoiSMS.Sms.Texte.Length / nLongueur));
                
-                if ((u1 * nLongueur) < envoiSMS.Sms.Texte.Length)
-                    u1++;
-                envoiSMS.Sms.NombreDeParties =u1;
+                if ((nbParties * nLongueur) < envoiSMS.Sms.Texte.Length)
+                    nbParties++;
+                envoiSMS.Sms.NombreDeParties =nbParties;
 
                 //Envoi du SMS via la DLL externe
                 Boolean bOk = false;
@@ -1766,7 +1766,7 @@ namespace libSMSRemotable
                 sms.Sid = Ln.SID;
                 sms.Rid = Ln.RID;
                 Ln.NbTentatives++;
-                sms.NbTentatives = (Int32)Ln.NbTentatives;
+                sms.NbTentatives = Ln.NbTentatives;
 
                 sms.StatutLogique = Ln.StatutLogique;
                 return sms;
@@ -2013,7 +2013,7 @@ namespace libSMSRemotable
                         Statut = 13210;
                         break;
                     case 2000:
-                        Statut = 1000;
+                        Statut = (Int32)SqlCmdBuilder.enumStatut.ATraiter;
                         break;
                     default:
                         SMSLog.Log(true, "Statut physique inconnu : " + nStatut.ToString(),true,false);

@@ -1,4 +1,4 @@
-// Parties du DataSet typé dsSMS qui manquaient aux autres pièces : les tables tbPraticiens, tbClients,
+// DataSet typé dsSMS : les tables tbPraticiens, tbClients,
 // tbModèles, tbTypeModèles et leurs trois tables annexes, le reste de tbSMS, tbSMSErreur et
 // tbSMSStatutView, et l'initialisation du DataSet (tables et relations).
 #pragma warning disable 1591
