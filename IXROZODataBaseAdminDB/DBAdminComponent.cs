@@ -133,10 +133,7 @@ namespace IXROZO.DataBase.AdminDB
                 ExecuteExternalCommand(outputFileTask, ref ProcessCode, ref ProcessMsg);
 
                 // The returned flag then depends only on the exit code of the task script.
-                if (ProcessCode == 0)
-                    return true;
-                else
-                    return false;
+                return ProcessCode == 0;
 
             }
             catch (Exception err)
@@ -160,10 +157,7 @@ namespace IXROZO.DataBase.AdminDB
 
                 ExecuteExternalCommand(outputFileRestore, ref ProcessCode, ref ProcessMsg);
 
-                if (ProcessCode == 0)
-                    return true;
-                else
-                    return false;
+                return ProcessCode == 0;
 
             }
             catch (Exception err)
@@ -251,11 +245,9 @@ namespace IXROZO.DataBase.AdminDB
 
             try
             {
-                int iExitCode;
                 System.Diagnostics.ProcessStartInfo procInfo = new System.Diagnostics.ProcessStartInfo(cmdToExecute);
                 procInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Minimized;
                 System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procInfo);
-                iExitCode = proc.Id;
                 proc.WaitForExit();
 
 
