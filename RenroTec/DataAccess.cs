@@ -62,7 +62,7 @@ namespace RenroTec
                 // If the setting cannot be read or converted, the wait falls back to 60 s. A zero
                 // or negative value gives a deadline already past, so the loop never runs and the
                 // method returns false without trying.
-                delai = new TimeSpan(0, 0, (int)Settings.Default.AttenteService);
+                delai = new TimeSpan(0, 0, Settings.Default.AttenteService);
             }
             catch
             {
@@ -520,8 +520,7 @@ namespace RenroTec
                 {
                     byte[] pswCrypte = null;
                     CryptageAESRijndael.CryptePsw(psw, ref pswCrypte);
-                    bool bTemp = httpAdmin.updateCompte(id_Compte.Value, login, pswCrypte, email);
-                    if (!bTemp)
+                    if (!httpAdmin.updateCompte(id_Compte.Value, login, pswCrypte, email))
                     {
                         erreurMsg = "Erreur lors de la modification du compte";
                         return false;

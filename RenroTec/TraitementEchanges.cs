@@ -1152,7 +1152,7 @@ namespace RenroTec
 
                 // Pre-fills the form with saved credentials. The saved values are also used to
                 // restore the fields after a rejected attempt.
-                ManageLogin.InitCompte((int)numEmetteur, ref sLoginSauv, ref sPswSauv, ref sEMailSauv, ref sMsgInfo);
+                ManageLogin.InitCompte(numEmetteur, ref sLoginSauv, ref sPswSauv, ref sEMailSauv, ref sMsgInfo);
 
                 if (!String.IsNullOrEmpty(sLoginSauv))
                     frmLoginForm.txtLogin.Text = sLoginSauv;

@@ -37,8 +37,8 @@ namespace RenroTec
             base.Install(stateSaver);          
 
             // récupération du répertoire d'installation
-            System.Reflection.Assembly myaasembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string sDir = System.IO.Path.GetDirectoryName(myaasembly.Location);
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            string sDir = System.IO.Path.GetDirectoryName(assembly.Location);
             string sBatPath = sDir + "\\InstallClient.bat";
 
             // If the registry path cannot be written, the setup script is not run and the

@@ -94,7 +94,7 @@ namespace SMSControls
         // This runs only when a marker insertion is pending. It highlights the marker, puts the
         // caret one character past it, then clears the pending state so later assignments don't
         // repeat it.
-        if (bAjoutBalise == true)
+        if (bAjoutBalise)
         {
           MarqueLaBalise();
           rtModèles.SelectionStart = nPos + sBalise.Length + 1;
